@@ -7,7 +7,7 @@ namespace syrarex
     /// Reads the remote file list and picks the newest entry above current_version; the beta flag
     /// only changes which folder is read.
     /// </summary>
-    class clsUpdate
+    public class clsUpdate
     {
         public string url_updatefolder = "";
         private string url_filelist = "";
@@ -43,6 +43,7 @@ namespace syrarex
         public bool check_for_new_files()
         {
             bool results = false;
+            int highest_version = current_version;
             try
             {
                 System.Net.WebClient client = new System.Net.WebClient();
@@ -56,13 +57,12 @@ namespace syrarex
                     // Each row is version:?:download file:description file; fewer than four parts
                     // throws and is reported as a download failure.
                     string[] parts = rows[x].Split(':');
-                    // Parsed as short, so a version above 32767 throws and ends the check.
-                    int test_version = short.Parse(parts[0]);
+                    int test_version = int.Parse(parts[0]);
 
-                    // Every newer row overwrites the last, so the final qualifying row in the file
-                    // wins, not the highest version.
-                    if (test_version > current_version)
+                    // Compared with the highest version so far, so the highest row wins in any order.
+                    if (test_version > highest_version)
                     {
+                        highest_version = test_version;
                         new_files_exist = true;
                         results = true;
                         url_installrow = rows[x];
@@ -101,9 +101,9 @@ namespace syrarex
                 foreach (string desc_file in desc_array)
                 {
                     results += client.DownloadString(url_updatefolder + desc_file);
-                    // Normalised after each append, so "\r\n" becomes NewLine before the bare "\n"
+                    // Normalised after each append, so "\r\n" becomes "\n" before the bare "\n"
                     // pass and is not doubled.
-                    results = results.Replace("\r\n", System.Environment.NewLine);
+                    results = results.Replace("\r\n", "\n");
                     results = results.Replace("\n", System.Environment.NewLine);
                     if (x < desc_array.Count)
                     {
