@@ -47,8 +47,7 @@ namespace syrarex
             try
             {
                 System.Net.WebClient client = new System.Net.WebClient();
-                string webstring = "";
-                webstring = client.DownloadString(url_updatefolder + url_filelist);
+                string webstring = client.DownloadString(url_updatefolder + url_filelist);
                 // Trimming first drops trailing blank lines, which would otherwise fail the
                 // version parse and abort the whole check.
                 string[] rows = webstring.Trim().Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
